@@ -1,4 +1,6 @@
 using System.Collections;
+using System.IO;
+using System.Xml;
 using NUnit.Framework;
 using SalesManager.Libraries.CustomerData;
 
@@ -58,6 +60,28 @@ namespace SalesManager.Libraries.Test
             // This overwrites the shared sample file; nothing reads it back here, so the test only
             // fails if WriteAll throws.
             writer.WriteAll(testList, @"..\..\SalesManager.Libraries.CustomerData\customerstest.xml");
+        }
+
+        /// <summary>
+        /// Tests that WriteAll leaves the file untouched for a null list and saves a bare
+        /// Customers root for an empty one
+        /// </summary>
+        [Test]
+        public void TestWriteNullAndEmptyList()
+        {
+            CustomerDataWriter writer = new CustomerDataWriter();
+            string fileName = Path.GetTempFileName();
+            File.WriteAllText(fileName, "untouched");
+
+            writer.WriteAll(null, fileName);
+            Assertion.AssertEquals("untouched", File.ReadAllText(fileName));
+
+            writer.WriteAll(new ArrayList(), fileName);
+            XmlDocument savedDocument = new XmlDocument();
+            savedDocument.Load(fileName);
+            File.Delete(fileName);
+            Assertion.AssertEquals("Customers", savedDocument.DocumentElement.Name);
+            Assertion.AssertEquals(0, savedDocument.DocumentElement.ChildNodes.Count);
         }
 
         /// <summary>
