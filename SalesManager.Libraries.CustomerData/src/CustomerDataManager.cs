@@ -23,9 +23,9 @@ namespace SalesManager.Libraries.CustomerData
 			return customerDataReader.ReadAll(XmlFileName);
 		}
 
-		public void SaveCustomerList(ArrayList customerData){
+		public void SaveCustomerList(ArrayList customerList){
 			CustomerDataWriter customerDataWriter = new CustomerDataWriter();
-			customerDataWriter.WriteAll(customerData, XmlFileName);
+			customerDataWriter.WriteAll(customerList, XmlFileName);
 		}
 
 	}
